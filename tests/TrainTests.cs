@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
@@ -20,5 +21,20 @@ public partial class Jobs
         Assert.Equal(new[] { "plays " + Note(target) }, Send("Jouer" + Note(target)));
         Assert.Equal(new[] { "felic turns RGBA(0, 1, 0, 1)" }, Send("frame 0.1"));
         Assert.Contains("felic turns RGBA(1, 0, 0, 1)", Send("Jouer" + Note(target % 24 + 1)));
+    }
+
+    [Fact]
+    public void TrainEveryKeyCanBeThePlayedNote()
+    {
+        Train train = Add<Train>();
+        Send("rdecart 6");
+        HashSet<float> played = new HashSet<float>();
+        for (int round = 0; round < 500; round++)
+        {
+            Send("GOtart");
+            played.Add(train.rdnote.value);
+        }
+        Assert.Contains(1f, played);
+        Assert.Contains(24f, played);
     }
 }
