@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -27,9 +28,9 @@ public partial class Jobs
         return Names[index % 12] + (index / 12 + 3);
     }
 
-    T Add<T>()
+    T Add<T>() where T : MonoBehaviour
     {
-        return (T)(object)player.Add(typeof(T).Name);
+        return (T)player.Add(typeof(T).Name);
     }
 
     /// <summary>
