@@ -93,16 +93,23 @@ public class AdsController : MonoBehaviour {
 	IEnumerator reRequestBanner() {
 		yield return new WaitForSeconds(30);
 		bannerView.Destroy();
-		RequestBanner();
+		//no new banner if ads were disabled during the wait
+		if (PlayerPrefs.GetString ("AdsEnabled") == "Yes") {
+			RequestBanner();
+		}
 	}
 
 	//BannerView methods
-	//Show/Hide Ads
+	//Show/Hide Ads, no banner exists while ads are disabled
 	public void showBanner() {
-		bannerView.Show();
+		if (bannerView != null) {
+			bannerView.Show();
+		}
 	}
 	public void hideBanner() {
-		bannerView.Hide();
+		if (bannerView != null) {
+			bannerView.Hide();
+		}
 	}
 
 	void RequestInterstitial () {
@@ -138,7 +145,10 @@ public class AdsController : MonoBehaviour {
 	IEnumerator reRequestInterstitial() {
 		yield return new WaitForSeconds(30);
 		interstitial.Destroy();
-		RequestInterstitial();
+		//no new interstitial if ads were disabled during the wait
+		if (PlayerPrefs.GetString ("AdsEnabled") == "Yes") {
+			RequestInterstitial();
+		}
 	}
 
 	//InterstitialAd methods
@@ -220,10 +230,14 @@ public class AdsController : MonoBehaviour {
 		return rewardBasedVideo.IsLoaded ();
 	}
 
-	//if ads disabled, destroy all ad objects
+	//if ads disabled, destroy all ad objects, none exist if ads were already disabled at launch
 	public void disableAds() {
 		PlayerPrefs.SetString ("AdsEnabled", "No");
-		bannerView.Destroy ();
-		interstitial.Destroy ();
+		if (bannerView != null) {
+			bannerView.Destroy ();
+		}
+		if (interstitial != null) {
+			interstitial.Destroy ();
+		}
 	}
 }

@@ -4,7 +4,7 @@ using Xunit;
 public partial class Jobs
 {
     [Fact]
-    public void AdsShowWhileEnabledAndRewardedVideosGiveGems()
+    public void AdsShowUntilDisabledAndRewardedVideosGiveGems()
     {
         PlayerPrefs.SetString("AdsStatusIsSet", "");
         PlayerPrefs.SetString("HasLauncedBefore", "Yes");
@@ -24,6 +24,14 @@ public partial class Jobs
         Assert.Equal(interstitial, Send("normal"));
         Send("disableAds");
         Assert.Empty(Send("normal"));
+
+        // The next launch, with ads disabled: no banner or interstitial exists for the buttons.
+        Object.Destroy(AdsController.instance.gameObject);
+        AdsController.instance = null;
+        Assert.Empty(Send("add AdsController"));
+        Assert.Equal(new[] { "banière désactivée" }, Send("add Adds"));
+        Assert.Empty(Send("baniereactive"));
+        Assert.Empty(Send("disableAds"));
     }
 
     [Fact]
