@@ -3,8 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Keys are numbered 1 to 24: 1-12 are do3 to si3 and 13-24 are do4 to si4, ascending by semitone.
-/// rdnote holds the played note, noteajouer the target, sdtot the last key pressed, and rdecart the
-/// spread of the target offset.
+/// rdnote holds the played note, noteajouer the target, sdtot the key pressed this round (0 before
+/// one), and rdecart the spread of the target offset.
 /// </summary>
 public class Train : MonoBehaviour
 {
@@ -43,6 +43,9 @@ public class Train : MonoBehaviour
 	/// </summary>
 	public void GOtart() {
 		felic.color = new Color(0, 0, 0, 1);
+		// No key is pressed yet this round: 0 is no key, so Update leaves the feedback black until one
+		// is. The slider must span 0 to 24 for this to hold.
+		sdtot.value = 0;
 
 		// Every key is reset to white so that only this round's note stays highlighted.
 		bdo3.image.color = new Color(1, 1, 1, 1);

@@ -21,6 +21,15 @@ public partial class Jobs
         Assert.Equal(new[] { "plays " + Note(target) }, Send("Jouer" + Note(target)));
         Assert.Equal(new[] { "felic turns RGBA(0, 1, 0, 1)" }, Send("frame 0.1"));
         Assert.Contains("felic turns RGBA(1, 0, 0, 1)", Send("Jouer" + Note(target % 24 + 1)));
+
+        // A later round whose target is the key last pressed: no green before a key is pressed.
+        string pressed = Note(target % 24 + 1);
+        do
+        {
+            Send("GOtart");
+        }
+        while (Note(train.noteajouer.value) != pressed);
+        Assert.DoesNotContain("felic turns RGBA(0, 1, 0, 1)", Send("frame 0.1"));
     }
 
     [Fact]
