@@ -77,6 +77,8 @@ public class LectureSansPiano : MonoBehaviour {
 	/// Combo length; it resets to 0 on any wrong press.
 	/// </summary>
 	private int counts = 0;
+	// The note number that notealea drew last, 0 before the first.
+	private int notedavant = 0;
 	// Use this for initialization
 	void Start () {
 	}
@@ -87,13 +89,14 @@ public class LectureSansPiano : MonoBehaviour {
 	public void notealea()
 	{
 		
-		// Maps Random.value onto 1..notemax, for example 0.5 × 24 + 1 = 13, which is do4.
-		int rand = (int)((Random.value*notemax.value)+1);
-		// Redraws while rand equals the previous answer class, so the note number matching that
-		// class is never drawn twice in a row.
-		while (notepartoch.value == rand) {
-			rand = (int)((Random.value*notemax.value)+1);
+		// Draws a note number from 1 to notemax; the upper bound of Range is excluded.
+		int rand = Random.Range(1, (int)notemax.value + 1);
+		// Redraws while rand equals the note last drawn, so the same note is never shown twice in
+		// a row.
+		while (notedavant == rand) {
+			rand = Random.Range(1, (int)notemax.value + 1);
 		}
+		notedavant = rand;
 		// Overwritten by every branch below, except when rand matches none of the 24 cases.
 		notepartoch.value = rand;
 

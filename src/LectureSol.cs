@@ -106,15 +106,14 @@ public class LectureSol : MonoBehaviour
     /// </summary>
     public void notealea()
     {
-        // Random.value can return 1.0, so with notemax at 24 nt can reach 25, which matches no
-        // image below.
-        int nt = (int)(Random.value * (notemax.value) + 1);
+        // The upper bound of Range is excluded, so nt is 1 to notemax.
+        int nt = Random.Range(1, (int)notemax.value + 1);
 
         // Rerolls so the same note is never shown twice in a row; this loops forever if
         // notemax.value is 1 and that note is current.
         while (notepartoch.value == nt)
         {
-            nt = (int)(Random.value * (notemax.value) + 1);
+            nt = Random.Range(1, (int)notemax.value + 1);
         }
 
         {

@@ -61,9 +61,8 @@ public class SolSonPiano : MonoBehaviour
     {
         // Hides every note first so only the newly drawn one is visible.
         Timer();
-        // As in LectureSol, Random.value of 1.0 can give an index above notemax, which shows
-        // nothing for that interval.
-        int nt = (int)(Random.value * (notemax.value) + 1);
+        // As in LectureSol, the upper bound of Range is excluded, so nt is 1 to notemax.
+        int nt = Random.Range(1, (int)notemax.value + 1);
         
         if (nt == 1)
         {

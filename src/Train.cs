@@ -73,9 +73,8 @@ public class Train : MonoBehaviour
 		bsi3.image.color = new Color(1, 1, 1, 1);
 		bsi4.image.color = new Color(1, 1, 1, 1);
 
-		// Random.value spans 0 to 1 inclusive, so p is 1 to 24, and 25 only when it returns exactly
-		// 1, as in the other modes. For example, 0.5 gives 13, which is do4.
-		int p = (int)(Random.value * 24 + 1);
+		// The upper bound of Range is excluded, so p is 1 to 24, as in the other modes.
+		int p = Random.Range(1, 25);
 		rdnote.value = p;
 		// The cast truncates toward zero, so k lies within about half of rdecart either side. With
 		// a spread of 6, 0.9 gives 2 and 0.1 gives -2. Any spread below 2 always gives 0, so the

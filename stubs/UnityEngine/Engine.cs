@@ -58,6 +58,14 @@ namespace UnityEngine
         {
             get { return (float)source.NextDouble(); }
         }
+
+        /// <summary>
+        /// A whole number from min up to max, max excluded.
+        /// </summary>
+        public static int Range(int min, int max)
+        {
+            return source.Next(min, max);
+        }
     }
 
     public static class Time
