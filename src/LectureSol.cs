@@ -116,9 +116,7 @@ public class LectureSol : MonoBehaviour
             nt = Random.Range(1, (int)notemax.value + 1);
         }
 
-        {
-            notepartoch.value = nt;
-        }
+        notepartoch.value = nt;
 
         if (nt == 1)
         {

@@ -47,7 +47,7 @@ public class SolSonPiano : MonoBehaviour
         countsText.text = counts.ToString();
         // Resetting to 0 throws away the overshoot, so each interval runs a little longer than 3
         // s.
-        if((int)counts>= 300)
+        if(counts>= 300)
         {
             counts = 0;
             notealea();
