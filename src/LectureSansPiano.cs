@@ -109,147 +109,147 @@ public class LectureSansPiano : MonoBehaviour {
 			ndo3.transform.localPosition = new Vector2(0, 200);
 			// This is the only branch that also plays a sound.
 			do3.Play();
-			notepartoch.value = (1);
+			notepartoch.value = 1;
 		}
 		//dodies
 		if (rand == 2)
 		{
 			// Sharps take the class of their base note, so do and do# both expect the Do button.
 			ndodies3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (1);
+			notepartoch.value = 1;
 		}
 		//re
 		if (rand == 3)
 		{
 			nre3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (2);
+			notepartoch.value = 2;
 		}
 		//redies
 		if (rand == 4)
 		{
 			nredies3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (2);
+			notepartoch.value = 2;
 		}
 		//mi
 		if (rand == 5)
 		{
 			nmi3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (3);
+			notepartoch.value = 3;
 		}
 		//fa
 		if (rand == 6)
 		{
 			nfa3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (4);
+			notepartoch.value = 4;
 		}
 		//fadies
 		if (rand == 7)
 		{
 			nfadies3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (4);
+			notepartoch.value = 4;
 		}
 		//sol
 		if (rand == 8)
 		{
 			nsol3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (5);
+			notepartoch.value = 5;
 		}
 		//soldies
 		if (rand == 9)
 		{
 			nsoldies3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (5);
+			notepartoch.value = 5;
 		}
 		//la
 		if (rand == 10)
 		{
 			nla3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (6);
+			notepartoch.value = 6;
 		}
 		//la#
 		if (rand == 11)
 		{
 			nladies3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (6);
+			notepartoch.value = 6;
 		}
 		//si
 		if (rand == 12)
 		{
 			nsi3.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (7);
+			notepartoch.value = 7;
 		}
 		//do
 		if (rand == 13)
 		{
 			// Numbers 13 to 24 repeat 1 to 12 one octave higher with the same answer classes.
 			ndo4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (1);
+			notepartoch.value = 1;
 		}
 		//dodies
 		if (rand == 14)
 		{
 			ndodies4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (1);
+			notepartoch.value = 1;
 		}
 		//re
 		if (rand == 15)
 		{
 			nre4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (2);
+			notepartoch.value = 2;
 		}
 		//redies
 		if (rand == 16)
 		{
 			nredies4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (2);
+			notepartoch.value = 2;
 		}
 		//mi
 		if (rand == 17)
 		{
 			nmi4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (3);
+			notepartoch.value = 3;
 		}
 		//fa
 		if (rand == 18)
 		{
 			nfa4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (4);
+			notepartoch.value = 4;
 		}
 		//fadies
 		if (rand == 19)
 		{
 			nfadies4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (4);
+			notepartoch.value = 4;
 		}
 		//sol
 		if (rand == 20)
 		{
 			nsol4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (5);
+			notepartoch.value = 5;
 		}
 		//soldies
 		if (rand == 21)
 		{
 			nsoldies4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (5);
+			notepartoch.value = 5;
 		}
 		//la
 		if (rand == 22)
 		{
 			nla4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (6);
+			notepartoch.value = 6;
 		}
 		//la#
 		if (rand == 23)
 		{
 			nladies4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (6);
+			notepartoch.value = 6;
 		}
 		//si
 		if (rand == 24)
 		{
 			nsi4.transform.localPosition = new Vector2(0, 200);
-			notepartoch.value = (7);
+			notepartoch.value = 7;
 		}
 	}
 	void compteur()
@@ -267,7 +267,7 @@ public class LectureSansPiano : MonoBehaviour {
 	public void Do()
 	{
 		// sdtot must be set before compteur, which reads it to score this press.
-		sdtot.value = (1);
+		sdtot.value = 1;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -285,7 +285,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//re
 	public void Re()
 	{
-		sdtot.value = (2);
+		sdtot.value = 2;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -299,7 +299,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//mi
 	public void Mi()
 	{
-		sdtot.value = (3);
+		sdtot.value = 3;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -312,7 +312,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//fa
 	public void Fa()
 	{
-		sdtot.value = (4);
+		sdtot.value = 4;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -326,7 +326,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//sol
 	public void Sol()
 	{
-		sdtot.value = (5);
+		sdtot.value = 5;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -340,7 +340,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//la
 	public void La()
 	{
-		sdtot.value = (6);
+		sdtot.value = 6;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
@@ -354,7 +354,7 @@ public class LectureSansPiano : MonoBehaviour {
 	//si
 	public void Si()
 	{
-		sdtot.value = (7);
+		sdtot.value = 7;
 		compteur ();
 		if (sdtot.value == notepartoch.value)
 		{
